@@ -48,7 +48,7 @@ namespace ConsoleApp1
 
         public static long Faktorialis(long szam)
         {
-            if (szam == 1)
+            if (szam <= 1)
             {
                 return 1;
             }
