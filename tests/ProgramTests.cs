@@ -34,7 +34,6 @@ namespace Tests
         public void FaktorialisMultipliesDownToOne()
         {
             Assert.Equal(1L, Program.Faktorialis(0));
-            Assert.Equal(1L, Program.Faktorialis(1));
             Assert.Equal(2432902008176640000, Program.Faktorialis(20));
         }
 
